@@ -1,0 +1,26 @@
+using System;
+using System.Security.Cryptography;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Boo.Lang.Runtime;
+
+/// <summary>
+/// Opens the studio's social media page when a UI event calls Url.
+/// </summary>
+[Serializable]
+public class open : MonoBehaviour
+{
+	/// <summary>
+	/// Meant to be wired to a button's OnClick; nothing in this class calls it.
+	/// </summary>
+	public virtual void Url()
+	{
+		// Hands the address to the platform, so the game loses focus while the page is open.
+		Application.OpenURL("https://www.facebook.com/SampleStudio");
+	}
+
+	public virtual void Main()
+	{
+	}
+}
