@@ -54,6 +54,7 @@ public class Mapa : MonoBehaviour
 			return;
 		}
 		PlayerPrefs.SetInt("DINERO", 15000);
+		PlayerPrefs.SetInt("PUNTAJE", 0);
 		PlayerPrefs.SetInt("vuelos", 0);
 		PlayerPrefs.SetInt("trajes", 1);
 	}
@@ -167,7 +168,7 @@ public class Mapa : MonoBehaviour
 		PivotPos.transform.rotation = Puntos[punto].transform.rotation;
 		Player.transform.position = Puntos[punto].transform.position;
 		int elegido = 0;
-		elegido = UnityEngine.Random.Range(0, msn.Length - 1);
+		elegido = UnityEngine.Random.Range(0, msn.Length);
 		for (int i = 0; i < msn.Length; i++)
 		{
 			if (i == elegido)
