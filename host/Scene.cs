@@ -26,7 +26,7 @@ public static class Scene
 		GameObject pivot = new GameObject("Pivot");
 		GameObject ads = Make("Ads", typeof(AdService));
 		GameObject dayNight = Make("DiaNoche", typeof(DiaNoche));
-		GameObject balloon = Box("Globo", new Vector3(6030, 150, 6260), new Vector3(100, 300, 10), true);
+		GameObject balloon = Box("Globo", new Vector3(6030, 150, 6205), new Vector3(100, 300, 10), true);
 		balloon.AddComponent<Globo>();
 		balloon.AddComponent<AudioSource>();
 		Make("Screen", typeof(dontOFFScreen));
