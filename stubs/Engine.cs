@@ -12,7 +12,7 @@ namespace UnityEngine
 {
 	public static class Engine
 	{
-		public class Routine
+		internal class Routine
 		{
 			public MonoBehaviour owner;
 
