@@ -73,7 +73,7 @@ namespace UnityEngine
 			Call("LateUpdate");
 		}
 
-		static List<Component> ActiveComponents() => objects.Where(o => o.activeSelf).SelectMany(o => o.components).ToList();
+		internal static List<Component> ActiveComponents() => objects.Where(o => o.activeSelf).SelectMany(o => o.components).ToList();
 
 		static void Call(string methodName)
 		{

@@ -78,7 +78,7 @@ namespace UnityEngine
 		{
 			hitInfo = new RaycastHit { distance = float.PositiveInfinity };
 			Vector3 d = direction.normalized;
-			foreach (Collider c in Engine.objects.Where(o => o.activeSelf).SelectMany(o => o.components).OfType<Collider>())
+			foreach (Collider c in Engine.ActiveComponents().OfType<Collider>())
 			{
 				if (!c.isTrigger && c.Enter(origin, d, maxDistance, out float t, out _) && t < hitInfo.distance)
 				{
@@ -127,7 +127,7 @@ namespace UnityEngine
 			Collider hit = null;
 			float nearest = float.PositiveInfinity;
 			int hitAxis = 0;
-			Collider[] colliders = Engine.objects.Where(o => o.activeSelf && o != gameObject).SelectMany(o => o.components).OfType<Collider>().ToArray();
+			Collider[] colliders = Engine.ActiveComponents().OfType<Collider>().Where(c => c.gameObject != gameObject).ToArray();
 			foreach (Collider c in colliders.Where(c => !c.isTrigger))
 			{
 				if (length > 0f && c.Enter(from, dir, length, out float t, out int axis) && t < nearest)
