@@ -41,14 +41,16 @@ public class FlightTests
 	}
 
 	[Fact]
-	public void StrongLeanAddsATemporaryBoostThatWearsOff()
+	public void StrongLeanAddsATemporaryBoostThatWearsOffAlsoThroughTheLightBand()
 	{
 		New();
 		Fly(new[] { "click Menu Izquierda" }, "-1.0");
 		Do("run 0.1");
 		Assert.True(Body.IncrementoActivado);
 		Assert.Equal(20, Body.VelAdd);
-		Do("tilt 0 -0.5", "run 12.5");
+		Do("tilt 0 -0.6", "run 0.5");
+		Assert.Equal(20, Body.VelAdd);
+		Do("tilt 0 -0.5", "run 12");
 		Assert.False(Body.IncrementoActivado);
 		Assert.Equal(0, Body.VelAdd);
 		Assert.Equal(0f, Body.incrementoDragVel);

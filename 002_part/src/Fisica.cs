@@ -184,9 +184,7 @@ public class Fisica : MonoBehaviour {
 		{
 			this.DragVelocity = Mathf.Lerp(this.DragVelocity, 0.44f, Time.deltaTime);
 			this.mensaje = "1";
-			// VelAdd is lerped from the drag value, not from VelAdd itself, so with drag near 0.44
-			// the result truncates to 0 at normal frame times.
-			this.VelAdd = (int)Mathf.Lerp(this.DragVelocity, 60f, Time.deltaTime * 0.1f);
+			this.VelAdd = (int)Mathf.Lerp(this.VelAdd, 60f, Time.deltaTime * 0.1f);
 		}
 		else if (-Input.acceleration.z - this.posIni <= 0.4f)
 		{
