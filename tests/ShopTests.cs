@@ -77,7 +77,7 @@ public class ShopTests
 		Do("click Humo Comprar", "set Humo.slid 250", "run 0.02");
 		Assert.Equal((1, 0), (Saved("HUMO"), Saved("DINERO")));
 		Assert.Equal("Usos restantes : 1", Label("Humo.USOS"));
-		Assert.True(Shown("Humo.part1") && Shown("Humo.equipado"));
+		Assert.True(Shown("Humo.part1") && Shown("Humo.equipado") && Shown("Humo.slid"));
 		Assert.Equal(Color.Lerp(Color.blue, Color.yellow, 0.5f), Get<ParticleSystem>("Humo.part4").startColor);
 	}
 

@@ -46,6 +46,7 @@ public class Humo : MonoBehaviour {
 			this.part2.gameObject.SetActive(false);
 		}
 		else{
+			this.slid.gameObject.SetActive(true);
 			this.comprar.SetActive(false);
 			this.equipado.SetActive(true);
 			this.part3.gameObject.SetActive(true);
