@@ -141,8 +141,10 @@ public class ShopTests
 		Assert.Equal("Distancia : 150", Label("linterna.estado"));
 		Do("click Linterna Comprar");
 		Assert.Equal((2, 2), (Saved("LINTERNA"), light.lint));
+		Scene.Build();
+		light = Get<linterna>("Linterna");
 		PlayerPrefs.SetInt("DINERO", 40000);
-		Do("click Linterna Comprar", "run 0.02");
+		Do("run 0.02", "click Linterna Comprar", "run 0.02");
 		Assert.Equal((3, 20000, 450f), (Saved("LINTERNA"), Saved("DINERO"), light.luz.range));
 		Assert.True(Shown("linterna.maximo"));
 		Assert.False(Shown("linterna.mejorar"));

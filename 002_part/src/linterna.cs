@@ -29,6 +29,7 @@ public class linterna : MonoBehaviour
 
 	public virtual void Start()
 	{
+		lint = PlayerPrefs.GetInt("LINTERNA");
 	}
 
 	public virtual void FixedUpdate()
@@ -74,8 +75,8 @@ public class linterna : MonoBehaviour
 	public virtual void Comprar()
 	{
 		int dinero = PlayerPrefs.GetInt("DINERO");
-		// The next level is chosen from lint, not from the saved key. If the money falls short,
-		// lint goes back to its previous value.
+		// The next level is chosen from lint, which Start reads from the saved key. If the money
+		// falls short, lint goes back to its previous value.
 		int anterior = lint;
 		if (lint == 0)
 		{
