@@ -1,8 +1,10 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -39,6 +41,9 @@ public static class Commands
 					{
 						Engine.Step(Scene.FrameTime);
 					}
+					break;
+				case "show" when w.Length > 1:
+					ShowObject(Scene.Find(w[1]), output);
 					break;
 				case "show":
 					Show(output);
@@ -127,5 +132,32 @@ public static class Commands
 			output.WriteLine("saved " + pref.Key + " = " + Convert.ToString(pref.Value, CultureInfo.InvariantCulture));
 		}
 		output.WriteLine("player at " + Scene.Find("Player").transform.position);
+		output.WriteLine("screen sleep timeout " + Screen.sleepTimeout + ", ambient light " + RenderSettings.ambientLight + ", fog colour " + RenderSettings.fogColor);
 	}
+
+	/// <summary>The object's state, then each public field of each of its components.</summary>
+	static void ShowObject(GameObject target, TextWriter output)
+	{
+		output.WriteLine(target.name + (target.activeSelf ? " shown" : " hidden") + " at " + target.transform.position + " turned " + target.transform.eulerAngles);
+		foreach (Component c in target.components)
+		{
+			foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+			{
+				output.WriteLine("  " + c.GetType().Name + "." + f.Name + " = " + Describe(f.GetValue(c)));
+			}
+		}
+	}
+
+	/// <summary>A value as text: an object by its name, an array by its items.</summary>
+	static string Describe(object value) => value switch
+	{
+		null => "none",
+		string text => text,
+		bool flag => flag ? "true" : "false",
+		GameObject o => o.name,
+		Component c => c.gameObject.name,
+		IFormattable number => number.ToString(null, CultureInfo.InvariantCulture),
+		IEnumerable items => "[" + string.Join(", ", items.Cast<object>().Select(Describe)) + "]",
+		_ => value.ToString()
+	};
 }

@@ -54,6 +54,7 @@ public static class Scene
 
 		Fisica fisica = player.GetComponent<Fisica>();
 		(fisica.send, fisica.MAP, fisica.iniPos, fisica.pub) = (player, menu, pivot, ads);
+		fisica.DragVelocity = 0.5f;
 		tree run = player.GetComponent<tree>();
 		(run.Send, run.DIAN, run.pub, run.AudioS) = (player, dayNight, ads, player.GetComponent<AudioSource>());
 		Mapa map = menu.GetComponent<Mapa>();

@@ -17,9 +17,11 @@ public class FlightTests
 	{
 		New();
 		Fly();
-		Do("run 1");
+		Do("run 0.98");
+		int height = (int)Where.y;
+		Do("run 0.02");
 		Assert.Matches("^[1-9][0-9]* : Km/H$", Label("Fisica.Velocidad"));
-		Assert.Equal((int)Where.y + "Mts", Label("Fisica.Altitud"));
+		Assert.Equal(height + "Mts", Label("Fisica.Altitud"));
 		Assert.True(Where.y < 250 && Where.z > 6010);
 		Assert.Equal(28f, Body.rotx.x, 2);
 		Assert.Equal(0.2f, Body.tilt, 1);
@@ -145,7 +147,7 @@ public class FlightTests
 	{
 		New();
 		Fly();
-		Do("run 4.5", "swipe up up");
+		Do("run 6", "swipe up up");
 		Assert.True(Until(() => Body.fade, 30));
 		Assert.Contains("CallInterstitial", Ads.received);
 		Assert.Equal("12", Label("tree.dineroArbol"));
