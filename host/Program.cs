@@ -25,7 +25,11 @@ public static class Program
 
 	static void Load()
 	{
-		foreach (string[] w in File.Exists(SaveFile) ? File.ReadLines(SaveFile).Select(l => l.Split(' ')) : Enumerable.Empty<string[]>())
+		if (!File.Exists(SaveFile))
+		{
+			return;
+		}
+		foreach (string[] w in File.ReadLines(SaveFile).Select(l => l.Split(' ')))
 		{
 			if (w[1] == "int")
 			{
