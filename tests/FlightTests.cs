@@ -229,6 +229,10 @@ public class FlightTests
 		Assert.Equal(15000 + 0, Saved("DINERO"));
 		Do("click Player START");
 		(Run.trees, Run.Dinero, Run.Score) = (12, 50, 70);
+		Do("click Player Fini", "click Player START", "click Player Fini");
+		Assert.Equal(15000 + 50 + 12 + 1, Saved("DINERO"));
+		Do("click Player START");
+		(Run.trees, Run.Dinero, Run.Score) = (12, 50, 70);
 		Do("click Player Finish");
 		Assert.True(Run.crash);
 		Assert.Equal((0, 0, 0), (Run.trees, Run.Dinero, Run.Score));

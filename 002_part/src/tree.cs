@@ -183,8 +183,11 @@ public class tree : MonoBehaviour {
 			else {
 				PlayerPrefs.SetInt ("DINERO", Dinero + trees + (int)(trees / 12));
 				PlayerPrefs.SetInt ("PUNTAJE", Score);
+				Dinero = 0;
 			}
 			ProximiDin = 0;
+			TempProP = 0;
+			trees = 0;
 			Score = 0;
 			acum = 0;
 			/* VERIFICACION DE MISIONES*/
