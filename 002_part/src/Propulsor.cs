@@ -70,6 +70,7 @@ public class Propulsor : MonoBehaviour
 			prop1.SetActive(true);
 			prop2.SetActive(true);
 			noequip.SetActive(false);
+			equipado.SetActive(true);
 			// Fuel level n shows bars 1 to n+1, because med1/medd1 are never hidden. Level 0 shows
 			// one bar and level 6 shows all seven.
 			if (PlayerPrefs.GetInt("PROP") >= 1 && PlayerPrefs.GetInt("PROP") < 2)
@@ -103,8 +104,6 @@ public class Propulsor : MonoBehaviour
 			}
 			else if (PlayerPrefs.GetInt("PROP") >= 2 && PlayerPrefs.GetInt("PROP") < 3)
 			{
-				// This branch and the ones after it leave "equipado" as it was, so it stays on
-				// from the low-fuel states or from an earlier frame.
 				med1.color = Color.yellow;
 				med2.color = Color.yellow;
 				med3.color = Color.yellow;
