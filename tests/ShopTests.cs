@@ -146,9 +146,10 @@ public class ShopTests
 		PlayerPrefs.SetInt("DINERO", 40000);
 		Do("run 0.02", "click Linterna Comprar", "run 0.02");
 		Assert.Equal((3, 20000, 450f), (Saved("LINTERNA"), Saved("DINERO"), light.luz.range));
-		Assert.True(Shown("linterna.maximo"));
-		Assert.False(Shown("linterna.mejorar"));
+		Assert.True(Shown("linterna.mejorar"));
 		Do("click Linterna Comprar", "run 0.02");
 		Assert.Equal((4, 0, 600f), (Saved("LINTERNA"), Saved("DINERO"), light.luz.range));
+		Assert.True(Shown("linterna.maximo"));
+		Assert.False(Shown("linterna.mejorar"));
 	}
 }

@@ -52,10 +52,9 @@ public class linterna : MonoBehaviour
 			}
 			else if (PlayerPrefs.GetInt("LINTERNA") == 3)
 			{
-				// Levels 3 and 4 both hide the upgrade button.
 				luz.range = 450f;
-				mejorar.SetActive(false);
-				maximo.SetActive(true);
+				mejorar.SetActive(true);
+				maximo.SetActive(false);
 			}
 			else if (PlayerPrefs.GetInt("LINTERNA") == 4)
 			{
