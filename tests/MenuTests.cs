@@ -25,7 +25,7 @@ public class MenuTests
 		Assert.Equal("", Label("Language.accele_paracaidas"));
 		Do("click Language Change true");
 		Assert.Equal("Parachute", Label("Language.accele_paracaidas"));
-		Assert.Equal("take a comfortable position andTouches to initiate", Label("Language.accele_touchtext"));
+		Assert.Equal("take a comfortable position and Touches to initiate", Label("Language.accele_touchtext"));
 		Assert.Equal("Menu", Label("Language.menuPrincipal"));
 	}
 

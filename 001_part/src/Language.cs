@@ -224,17 +224,13 @@ public class Language : MonoBehaviour
 		{
 			accele_paracaidas.text = "Parachute";
 			accele_propulsor.text = "JetPack";
-			// RuntimeServices.op_Addition joins strings as written, with no separator. This gives
-			// "take a comfortable position and" followed directly by "Touches to initiate".
-			accele_touchtext.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("take a comfortable position", " and"), "Touches to initiate");
+			accele_touchtext.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("take a comfortable position", " and "), "Touches to initiate");
 			accele_mensajes1.text = "Soon special suits";
 			accele_mensajes2.text = "More than 40 sites to fly";
 			accele_mensajes3.text = "ly near the trees to gain more money";
 			accele_mensajes4.text = "12$ per tree";
 			accele_mensajes5.text = " bursts the Globes and unblocks the Extras";
-			// The two parts are joined with no space, so the second sentence starts right after
-			// "proximity".
-			accele_mensajes6.text = RuntimeServices.op_Addition("It uses the propellent to avoid to hit in proximity", "Availably in the shop");
+			accele_mensajes6.text = RuntimeServices.op_Addition("It uses the propellent to avoid to hit in proximity. ", "Availably in the shop");
 			accele_mensajes7.text = "in the night the globes shine";
 			accele_mensajes8.text = "Mode night in alfa";
 			accele_mensajes9.text = "improves the lantern to avoid distant obstacles in way in the night";
@@ -305,9 +301,7 @@ public class Language : MonoBehaviour
 			MenuInicio_Propulsor_linterna.text = "  Lanterns";
 			MenuInicio_Globos_Menu.text = "Shop";
 			MenuInicio_Globos_equipado.text = "Equiped";
-			// The parts are concatenated with no separators, so the result contains "allowallow"
-			// and "new characteristics".
-			MenuInicio_Globos_text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("On having bought it ", "you unblock globes that allow"), "allow you to acquire new "), "characteristics, it checks in Extras...");
+			MenuInicio_Globos_text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("On having bought it ", "you unblock globes that "), "allow you to acquire new "), "characteristics, it checks in Extras...");
 			MenuInicio_Globos_comprar.text = "Buy";
 			MenuInicio_DiaN_Menu.text = "Shop";
 			// Both the buy and the equipped state of Day-Night show "Change", because this option
@@ -323,9 +317,7 @@ public class Language : MonoBehaviour
 			MenuInicio_Linterna_text.text = "Without a good lighting, more difficult it will be to maneuver";
 			MenuInicio_Extras_Menu.text = "Menu";
 			MenuInicio_Extras_ver.text = "see";
-			// Eight parts are joined with no line breaks. The list items follow each other
-			// directly, for example "Next UpdateMore skins.More accessories.".
-			MenuInicio_Actualizacion_vuelos.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Next Update", string.Empty), "More skins."), "More accessories."), "Suit of Ally."), "Suit of Squirrel."), "Suit of Eagle."), "More power (Jetpack).");
+			MenuInicio_Actualizacion_vuelos.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Next Update: ", string.Empty), "More skins."), " More accessories."), " Suit of Ally."), " Suit of Squirrel."), " Suit of Eagle."), " More power (Jetpack).");
 			MenuInicio_dinero_Ver_Video.text = "Watch video";
 			MApa_Iniciar.text = "Fly";
 			MApa_Text.text = "Menu";
