@@ -3,7 +3,6 @@ using System.Security.Cryptography;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Holds references to every translatable label in the scene and overwrites their text with English
@@ -224,13 +223,13 @@ public class Language : MonoBehaviour
 		{
 			accele_paracaidas.text = "Parachute";
 			accele_propulsor.text = "JetPack";
-			accele_touchtext.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("take a comfortable position", " and "), "Touches to initiate");
+			accele_touchtext.text = "take a comfortable position and Touches to initiate";
 			accele_mensajes1.text = "Soon special suits";
 			accele_mensajes2.text = "More than 40 sites to fly";
 			accele_mensajes3.text = "ly near the trees to gain more money";
 			accele_mensajes4.text = "12$ per tree";
 			accele_mensajes5.text = " bursts the Globes and unblocks the Extras";
-			accele_mensajes6.text = RuntimeServices.op_Addition("It uses the propellent to avoid to hit in proximity. ", "Availably in the shop");
+			accele_mensajes6.text = "It uses the propellent to avoid to hit in proximity. Availably in the shop";
 			accele_mensajes7.text = "in the night the globes shine";
 			accele_mensajes8.text = "Mode night in alfa";
 			accele_mensajes9.text = "improves the lantern to avoid distant obstacles in way in the night";
@@ -248,7 +247,7 @@ public class Language : MonoBehaviour
 			PUNTAJE_dinBonos.text = "Bonus";
 			// The gaps inside the strings leave room beside the labels where the increase and
 			// quantity are shown.
-			PUNTAJE_TextIncrementoArboles.text = RuntimeServices.op_Addition("Trees + increase ", "   per    quantity");
+			PUNTAJE_TextIncrementoArboles.text = "Trees + increase    per    quantity";
 			PUNTAJE_dinTOCAContinuar.text = "Touch to continue";
 			PUNTAJE_humoAgotado.text = "Exhausted smoke";
 			PUNTAJE_propAgotado.text = "JetPack Exhausted";
@@ -292,7 +291,7 @@ public class Language : MonoBehaviour
 			MenuInicio_Propulsor_recargar.text = "Charge";
 			MenuInicio_Propulsor_cargado.text = "Charged";
 			MenuInicio_Propulsor_noequip.text = "No Equiped";
-			MenuInicio_Propulsor_text.text = RuntimeServices.op_Addition("Into Flight it slides a finger ", "to the left side and other one to the right to activate");
+			MenuInicio_Propulsor_text.text = "Into Flight it slides a finger to the left side and other one to the right to activate";
 			MenuInicio_Propulsor_Menu.text = "Shop";
 			MenuInicio_Propulsor_globos.text = "Globes";
 			// The leading spaces are part of the layout. Trimming them moves the text relative to
@@ -301,7 +300,7 @@ public class Language : MonoBehaviour
 			MenuInicio_Propulsor_linterna.text = "  Lanterns";
 			MenuInicio_Globos_Menu.text = "Shop";
 			MenuInicio_Globos_equipado.text = "Equiped";
-			MenuInicio_Globos_text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("On having bought it ", "you unblock globes that "), "allow you to acquire new "), "characteristics, it checks in Extras...");
+			MenuInicio_Globos_text.text = "On having bought it you unblock globes that allow you to acquire new characteristics, it checks in Extras...";
 			MenuInicio_Globos_comprar.text = "Buy";
 			MenuInicio_DiaN_Menu.text = "Shop";
 			// Both the buy and the equipped state of Day-Night show "Change", because this option
@@ -317,7 +316,7 @@ public class Language : MonoBehaviour
 			MenuInicio_Linterna_text.text = "Without a good lighting, more difficult it will be to maneuver";
 			MenuInicio_Extras_Menu.text = "Menu";
 			MenuInicio_Extras_ver.text = "see";
-			MenuInicio_Actualizacion_vuelos.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Next Update: ", string.Empty), "More skins."), " More accessories."), " Suit of Ally."), " Suit of Squirrel."), " Suit of Eagle."), " More power (Jetpack).");
+			MenuInicio_Actualizacion_vuelos.text = "Next Update: More skins. More accessories. Suit of Ally. Suit of Squirrel. Suit of Eagle. More power (Jetpack).";
 			MenuInicio_dinero_Ver_Video.text = "Watch video";
 			MApa_Iniciar.text = "Fly";
 			MApa_Text.text = "Menu";

@@ -1,8 +1,6 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityScript.Lang;
 
 /// <summary>
 /// Map screen for choosing a launch point. Each point's unlock flag is saved under the point
@@ -66,15 +64,15 @@ public class Mapa : MonoBehaviour
 		disponible = PlayerPrefs.GetInt(Puntos[punto].gameObject.name);
 		if (PlayerPrefs.HasKey("GLOBOSNUM"))
 		{
-			globos.text = RuntimeServices.op_Addition("Globos : ", PlayerPrefs.GetInt("GLOBOSNUM"));
+			globos.text = "Globos : " + PlayerPrefs.GetInt("GLOBOSNUM");
 		}
 		if (PlayerPrefs.HasKey("trajes"))
 		{
-			trajes.text = RuntimeServices.op_Addition("Trajes : ", PlayerPrefs.GetInt("trajes"));
+			trajes.text = "Trajes : " + PlayerPrefs.GetInt("trajes");
 		}
 		if (PlayerPrefs.HasKey("vuelos"))
 		{
-			vuelos.text = RuntimeServices.op_Addition("Vuelos : ", PlayerPrefs.GetInt("vuelos"));
+			vuelos.text = "Vuelos : " + PlayerPrefs.GetInt("vuelos");
 		}
 		// Maps world x over 0..20000 to radar x over -50..50. For example, x 10000 gives 0 and x
 		// 20000 gives 50.
@@ -101,8 +99,8 @@ public class Mapa : MonoBehaviour
 			comprar.SetActive(true);
 			// A locked point's price is the whole-number part of its world height. A point at y
 			// 1200.7 costs 1200.
-			Precio.text = RuntimeServices.op_Addition("$ ", UnityBuiltins.parseInt(Puntos[punto].transform.position.y).ToString());
-			costo = UnityBuiltins.parseInt(Puntos[punto].transform.position.y);
+			Precio.text = "$ " + (int)Puntos[punto].transform.position.y;
+			costo = (int)Puntos[punto].transform.position.y;
 		}
 	}
 

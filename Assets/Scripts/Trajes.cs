@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -30,13 +29,13 @@ public class Trajes : MonoBehaviour
 	public virtual void Start()
 	{
 		// The suit at the index set in the inspector is unlocked again on every start.
-		PlayerPrefs.SetInt(RuntimeServices.op_Addition("Traje", punto.ToString()), 1);
+		PlayerPrefs.SetInt("Traje" + punto.ToString(), 1);
 		if (PlayerPrefs.HasKey("ActualTraje"))
 		{
 			return;
 		}
 		punto = 0;
-		disponible = PlayerPrefs.GetInt(RuntimeServices.op_Addition("Traje", punto.ToString()));
+		disponible = PlayerPrefs.GetInt("Traje" + punto.ToString());
 		PlayerPrefs.SetInt("ActualTraje", punto);
 	}
 
@@ -68,7 +67,7 @@ public class Trajes : MonoBehaviour
 		}
 		// The preview material shows whichever suit is being browsed, owned or not.
 		mat.mainTexture = Puntos[punto];
-		disponible = PlayerPrefs.GetInt(RuntimeServices.op_Addition("Traje", punto.ToString()));
+		disponible = PlayerPrefs.GetInt("Traje" + punto.ToString());
 	}
 
 	public virtual void Derecha()
@@ -104,7 +103,7 @@ public class Trajes : MonoBehaviour
 			PlayerPrefs.SetInt("DINERO", dinero);
 			// Buying a suit also equips it and adds one to the "trajes" counter shown on the map
 			// screen.
-			PlayerPrefs.SetInt(RuntimeServices.op_Addition("Traje", punto.ToString()), 1);
+			PlayerPrefs.SetInt("Traje" + punto.ToString(), 1);
 			PlayerPrefs.SetInt("ActualTraje", punto);
 			int cantidad = PlayerPrefs.GetInt("trajes");
 			PlayerPrefs.SetInt("trajes", cantidad + 1);

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -35,7 +34,7 @@ public class linterna : MonoBehaviour
 	public virtual void FixedUpdate()
 	{
 		// The displayed distance is half the light range. A range of 180 shows "90".
-		estado.text = RuntimeServices.op_Addition("Distancia : ", (luz.range / 2f).ToString());
+		estado.text = "Distancia : " + (luz.range / 2f).ToString();
 		if (PlayerPrefs.HasKey("LINTERNA"))
 		{
 			if (PlayerPrefs.GetInt("LINTERNA") == 1)
