@@ -1,4 +1,4 @@
-// Stand-in for Unity's UnityEngine.UI and UnityEngine.SceneManagement (not served by any registry):
+// Stand-in for Unity's UnityEngine.UI (not served by any registry):
 // each UI element is a component that keeps what is set on it.
 namespace UnityEngine.UI
 {
@@ -22,13 +22,5 @@ namespace UnityEngine.UI
 	public class Scrollbar : Component
 	{
 		public float value;
-	}
-}
-
-namespace UnityEngine.SceneManagement
-{
-	/// <summary>The scripts only name this namespace in their using lines.</summary>
-	public static class SceneManager
-	{
 	}
 }

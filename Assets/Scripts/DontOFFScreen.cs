@@ -1,8 +1,5 @@
 using System;
-using System.Security.Cryptography;
 using UnityEngine;
-using UnityEngine.SceneManagement;
-using UnityEngine.UI;
 
 /// <summary>
 /// Keeps the device screen from dimming or locking while this component's scene runs.
@@ -18,10 +15,6 @@ public class dontOFFScreen : MonoBehaviour
 	}
 
 	public virtual void Update()
-	{
-	}
-
-	public virtual void Main()
 	{
 	}
 }

@@ -1,7 +1,5 @@
 using System;
-using System.Security.Cryptography;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 /// <summary>
@@ -335,10 +333,6 @@ public class Language : MonoBehaviour
 	}
 
 	public virtual void Update()
-	{
-	}
-
-	public virtual void Main()
 	{
 	}
 }

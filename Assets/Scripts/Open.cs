@@ -1,8 +1,5 @@
 using System;
-using System.Security.Cryptography;
 using UnityEngine;
-using UnityEngine.SceneManagement;
-using UnityEngine.UI;
 
 /// <summary>
 /// Opens the studio's social media page when a UI event calls Url.
@@ -17,9 +14,5 @@ public class open : MonoBehaviour
 	{
 		// Hands the address to the platform, so the game loses focus while the page is open.
 		Application.OpenURL("https://www.facebook.com/SampleStudio");
-	}
-
-	public virtual void Main()
-	{
 	}
 }
