@@ -9,9 +9,8 @@ public class dontOFFScreen : MonoBehaviour
 {
 	public virtual void Start()
 	{
-		// -1 is Unity's SleepTimeout.NeverSleep; the setting is global and stays in effect after
-		// this object is destroyed.
-		Screen.sleepTimeout = -1;
+		// The setting is global and stays in effect after this object is destroyed.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 
 	public virtual void Update()
