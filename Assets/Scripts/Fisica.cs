@@ -321,17 +321,15 @@ public class Fisica : MonoBehaviour {
 				// is about 2 s from 0 to 1.
 				if (this.fondo.color.a >= 1f)
 				{
-					Color colorEd;
-					colorEd = this.fondo.color;
-					colorEd.a = 1f;
-					this.fondo.color = colorEd;
+					Color color = this.fondo.color;
+					color.a = 1f;
+					this.fondo.color = color;
 				}
 				else
 				{
-					Color colorEd1;
-					colorEd1 = this.fondo.color;
-					colorEd1.a = this.fondo.color.a + 0.01f;
-					this.fondo.color = colorEd1;
+					Color color = this.fondo.color;
+					color.a = this.fondo.color.a + 0.01f;
+					this.fondo.color = color;
 					this.anim.SetActive(true);
 					this.fondo1.SetActive(true);
 					this.Estadistica.SetBool("CERRAR", false);
@@ -339,10 +337,9 @@ public class Fisica : MonoBehaviour {
 			}
 			else if (this.fondo.color.a <= 0f)
 			{
-				Color colorEd2;
-				colorEd2 = this.fondo.color;
-				colorEd2.a = 0f;
-				this.fondo.color = colorEd2;
+				Color color = this.fondo.color;
+				color.a = 0f;
+				this.fondo.color = color;
 				this.fondo1.SetActive(false);
 				this.anim.SetActive(false);
 				// puede1 makes this teardown run once per landing, then the object deactivates
@@ -361,10 +358,9 @@ public class Fisica : MonoBehaviour {
 			}
 			else
 			{
-				Color colorEd3;
-				colorEd3 = this.fondo.color;
-				colorEd3.a = this.fondo.color.a - 0.01f;
-				this.fondo.color = colorEd3;
+				Color color = this.fondo.color;
+				color.a = this.fondo.color.a - 0.01f;
+				this.fondo.color = color;
 				this.Estadistica.SetBool("CERRAR", true);
 			}
 			if (this.PARACAIDAS)
@@ -372,13 +368,13 @@ public class Fisica : MonoBehaviour {
 				this.cam1.transform.localPosition = Vector3.Lerp(this.cam1.transform.localPosition, this.camPCPos.transform.localPosition, Time.deltaTime);
 				// Under the parachute the forward force is only 15 times the tilt offset, with no
 				// base speed. Leaning back past the baseline pushes backward.
-				base.rigidbody.AddRelativeForce(Vector3.forward * (float)(15f * (-Input.acceleration.z - this.posIni)));
+				base.rigidbody.AddRelativeForce(Vector3.forward * (15f * (-Input.acceleration.z - this.posIni)));
 			}
 			else if (!this.PARACAIDAS)
 			{
 				// Wingsuit thrust is base speed plus VelAdd scaled by tilt. For example, 40 + 20 ×
 				// 0.3 gives 46.
-				base.rigidbody.AddRelativeForce(Vector3.forward * ((float)this.velocityEver + (float)this.VelAdd * (-Input.acceleration.z - this.posIni)));
+				base.rigidbody.AddRelativeForce(Vector3.forward * (this.velocityEver + this.VelAdd * (-Input.acceleration.z - this.posIni)));
 			}
 			// The combo window counts down 0.01 per step. When it drops below zero the money
 			// earned is sent via ProxiDin and the chain resets. An exact 0 never triggers this.
@@ -388,7 +384,7 @@ public class Fisica : MonoBehaviour {
 			}
 			else if (this.tiempo < 0f)
 			{
-				this.tiempo = (float)0;
+				this.tiempo = 0f;
 				this.ComboIni = false;
 				this.send.BroadcastMessage("ProxiDin", this.Dinero);
 				this.Dinero = 0;
@@ -409,32 +405,20 @@ public class Fisica : MonoBehaviour {
 				// continuous.
 				this.tilt = Mathf.Lerp(this.tilt, (Input.acceleration.z + this.posIni) * 2f + 0.5f, Time.deltaTime);
 			}
-			float _vtilt;
-			_vtilt = this.tilt;
-			Quaternion localRotation;
-			localRotation = this.Brazo1.transform.localRotation;
+			Quaternion arm1 = this.Brazo1.transform.localRotation;
 			// Only the y component of the quaternion is overwritten, without renormalising. Legs
 			// get the arm value divided by 2.3.
-			localRotation.y = _vtilt;
-			this.Brazo1.transform.localRotation = localRotation;
-			float vtilt;
-			vtilt = -this.tilt;
-			Quaternion q1;
-			q1 = this.Brazo2.transform.localRotation;
-			q1.y = vtilt;
-			this.Brazo2.transform.localRotation = q1;
-			float _vtilt0;
-			_vtilt0 = this.tilt / 2.3f;
-			Quaternion localRotation0;
-			localRotation0 = this.Pierna1.transform.localRotation;
-			localRotation0.y = _vtilt0;
-			this.Pierna1.transform.localRotation = localRotation0;
-			float _vtilt1;
-			_vtilt1 = -this.tilt / 2.3f;
-			Quaternion localRotation1;
-			localRotation1 = this.Pierna2.transform.localRotation;
-			localRotation1.y = _vtilt1;
-			this.Pierna2.transform.localRotation = localRotation1;
+			arm1.y = this.tilt;
+			this.Brazo1.transform.localRotation = arm1;
+			Quaternion arm2 = this.Brazo2.transform.localRotation;
+			arm2.y = -this.tilt;
+			this.Brazo2.transform.localRotation = arm2;
+			Quaternion leg1 = this.Pierna1.transform.localRotation;
+			leg1.y = this.tilt / 2.3f;
+			this.Pierna1.transform.localRotation = leg1;
+			Quaternion leg2 = this.Pierna2.transform.localRotation;
+			leg2.y = -this.tilt / 2.3f;
+			this.Pierna2.transform.localRotation = leg2;
 			if (!this.PosAcceDown){
 				// Pitch is the tilt offset times 280. For example, 0.1 gives 28 degrees. The
 				// result is then clamped to 10 to 100.
@@ -459,10 +443,9 @@ public class Fisica : MonoBehaviour {
 			// Yaw accumulates every step from sideways tilt, while roll is set directly from it.
 			this.rotx.y = this.rotx.y + Input.acceleration.x * 7f;
 			this.rotx.z = -Input.acceleration.x * 280f;
-			Quaternion kd;
-			kd = Quaternion.Euler(this.rotx);
-			base.rigidbody.MoveRotation(Quaternion.Lerp(base.rigidbody.rotation, kd, Time.deltaTime));
-			this.til = kd.ToString();
+			Quaternion target = Quaternion.Euler(this.rotx);
+			base.rigidbody.MoveRotation(Quaternion.Lerp(base.rigidbody.rotation, target, Time.deltaTime));
+			this.til = target.ToString();
 			if (this.boost)
 			{
 				base.rigidbody.AddRelativeForce(Vector3.forward * 20f);
@@ -482,17 +465,17 @@ public class Fisica : MonoBehaviour {
 		if (!this.PARACAIDAS)
 		{
 			this.crash = true;
-			base.rigidbody.drag = (float)0;
+			base.rigidbody.drag = 0f;
 			this.send.BroadcastMessage("Lost");
-			yield return new WaitForSeconds((float)2);
+			yield return new WaitForSeconds(2f);
 			base.transform.rotation = this.iniPos.transform.rotation;
 			base.transform.position = this.iniPos.transform.position;
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1f);
 			base.rigidbody.drag = 0.7f;
 			this.Dinero = 0;
-			this.rotx.y = (float)0;
-			this.rotx.x = (float)0;
-			this.rotx.z = (float)0;
+			this.rotx.y = 0f;
+			this.rotx.x = 0f;
+			this.rotx.z = 0f;
 			this.crash = false;
 			this.velocityEver = 40f;
 			this.Veces++;
@@ -556,7 +539,7 @@ public class Fisica : MonoBehaviour {
 				this.Combos++;
 			}
 			this.puede = false;
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1f);
 			this.puede = true;
 		}
 	}
@@ -570,10 +553,10 @@ public class Fisica : MonoBehaviour {
 		{
 			this.IncrementoActivado = true;
 			this.incrementoDragVel = 0.2f;
-			this.VelAdd = (int)((float)this.VelAdd + this.incrementoTempVel);
-			yield return new WaitForSeconds((float)this.TiempoIncremento);
-			this.incrementoDragVel = (float)0;
-			this.VelAdd = (int)((float)this.VelAdd - this.incrementoTempVel);
+			this.VelAdd = (int)(this.VelAdd + this.incrementoTempVel);
+			yield return new WaitForSeconds(this.TiempoIncremento);
+			this.incrementoDragVel = 0f;
+			this.VelAdd = (int)(this.VelAdd - this.incrementoTempVel);
 			this.IncrementoActivado = false;
 		}
 	}
