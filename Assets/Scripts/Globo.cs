@@ -17,9 +17,8 @@ public class Globo : MonoBehaviour {
 		if (this.puede)
 		{
 			this.puede = false;
-			int _num;
-			_num = (int)PlayerPrefs.GetInt("GLOBOSNUM");
-			PlayerPrefs.SetInt("GLOBOSNUM", _num + 1);
+			int globos = PlayerPrefs.GetInt("GLOBOSNUM");
+			PlayerPrefs.SetInt("GLOBOSNUM", globos + 1);
 			audio.Play();
 		}
 	}

@@ -33,12 +33,11 @@ public class Globos : MonoBehaviour {
 	}
 
 	public virtual void Comprar(){
-		int num;
-		num = PlayerPrefs.GetInt("DINERO");
+		int dinero = PlayerPrefs.GetInt("DINERO");
 		// Buys only when the saved balance covers the full cost. Otherwise nothing changes.
-		if (num >= this.costo){
-			num = num - this.costo;
-			PlayerPrefs.SetInt("DINERO", num);
+		if (dinero >= this.costo){
+			dinero = dinero - this.costo;
+			PlayerPrefs.SetInt("DINERO", dinero);
 			PlayerPrefs.SetInt("GLOBOS", 1);
 		}
 	}

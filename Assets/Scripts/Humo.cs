@@ -87,12 +87,11 @@ public class Humo : MonoBehaviour {
 	}
 
 	public virtual void Comprar(){
-		int num;
-		num = PlayerPrefs.GetInt("DINERO");
+		int dinero = PlayerPrefs.GetInt("DINERO");
 		// A purchase sets HUMO to 1, replacing any leftover count rather than adding to it.
-		if (num >= this.costo){
-			num = num - this.costo;
-			PlayerPrefs.SetInt("DINERO", num);
+		if (dinero >= this.costo){
+			dinero = dinero - this.costo;
+			PlayerPrefs.SetInt("DINERO", dinero);
 			PlayerPrefs.SetInt("HUMO", 1);
 		}
 	}
