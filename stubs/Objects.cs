@@ -24,8 +24,6 @@ namespace UnityEngine
 
 		public Transform transform => GetComponent<Transform>();
 
-		public GameObject gameObject => this;
-
 		public bool activeSelf => isActive;
 
 		public bool active

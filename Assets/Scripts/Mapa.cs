@@ -44,7 +44,7 @@ public class Mapa : MonoBehaviour
 	public virtual void Start()
 	{
 		// The point at index 1 is unlocked again on every start, whatever was saved before.
-		PlayerPrefs.SetInt(Puntos[1].gameObject.name, 1);
+		PlayerPrefs.SetInt(Puntos[1].name, 1);
 		// "DINERO" marks a save that has already been set up, so the starting money and counters
 		// are written only on the first run.
 		if (PlayerPrefs.HasKey("DINERO"))
@@ -61,7 +61,7 @@ public class Mapa : MonoBehaviour
 	{
 		// Rereading the flag every tick keeps the buttons in step with purchases made here and in
 		// other screens.
-		disponible = PlayerPrefs.GetInt(Puntos[punto].gameObject.name);
+		disponible = PlayerPrefs.GetInt(Puntos[punto].name);
 		if (PlayerPrefs.HasKey("GLOBOSNUM"))
 		{
 			globos.text = "Globos : " + PlayerPrefs.GetInt("GLOBOSNUM");
@@ -117,13 +117,13 @@ public class Mapa : MonoBehaviour
 		}
 		// A point seen for the first time is stored as locked, so FixedUpdate shows its buy
 		// button.
-		if (PlayerPrefs.HasKey(Puntos[punto].gameObject.name))
+		if (PlayerPrefs.HasKey(Puntos[punto].name))
 		{
-			disponible = PlayerPrefs.GetInt(Puntos[punto].gameObject.name);
+			disponible = PlayerPrefs.GetInt(Puntos[punto].name);
 		}
 		else
 		{
-			PlayerPrefs.SetInt(Puntos[punto].gameObject.name, 0);
+			PlayerPrefs.SetInt(Puntos[punto].name, 0);
 		}
 	}
 
@@ -137,13 +137,13 @@ public class Mapa : MonoBehaviour
 		{
 			punto--;
 		}
-		if (PlayerPrefs.HasKey(Puntos[punto].gameObject.name))
+		if (PlayerPrefs.HasKey(Puntos[punto].name))
 		{
-			disponible = PlayerPrefs.GetInt(Puntos[punto].gameObject.name);
+			disponible = PlayerPrefs.GetInt(Puntos[punto].name);
 		}
 		else
 		{
-			PlayerPrefs.SetInt(Puntos[punto].gameObject.name, 0);
+			PlayerPrefs.SetInt(Puntos[punto].name, 0);
 		}
 	}
 
@@ -155,8 +155,8 @@ public class Mapa : MonoBehaviour
 		{
 			dinero -= costo;
 			PlayerPrefs.SetInt("DINERO", dinero);
-			PlayerPrefs.SetInt(Puntos[punto].gameObject.name, 1);
-			disponible = PlayerPrefs.GetInt(Puntos[punto].gameObject.name);
+			PlayerPrefs.SetInt(Puntos[punto].name, 1);
+			disponible = PlayerPrefs.GetInt(Puntos[punto].name);
 		}
 	}
 
@@ -165,8 +165,7 @@ public class Mapa : MonoBehaviour
 		PivotPos.transform.position = Puntos[punto].transform.position;
 		PivotPos.transform.rotation = Puntos[punto].transform.rotation;
 		Player.transform.position = Puntos[punto].transform.position;
-		int elegido = 0;
-		elegido = UnityEngine.Random.Range(0, msn.Length);
+		int elegido = UnityEngine.Random.Range(0, msn.Length);
 		for (int i = 0; i < msn.Length; i++)
 		{
 			if (i == elegido)
