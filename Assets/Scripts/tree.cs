@@ -16,7 +16,7 @@ public class tree : MonoBehaviour {
     public bool puede, crash;
 	public int velocity, multiply = 1;
 	RaycastHit hit;
-	Vector3 fwd, fwd1, fwd2, fwd3, fwd4;
+	Vector3 down, left, right, forward, back;
     public Animator AnimCanvas;
     public float BlendAnimation;
     public int TempProP, Dinero, ProximiDin;
@@ -44,15 +44,15 @@ public class tree : MonoBehaviour {
 		AudioS.volume = Mathf.Lerp (0.2f, volu, Time.deltaTime);
 		if (crash == false){
 		ScoreText.text = Score.ToString();
-		fwd = transform.TransformDirection (Vector3.down);
-		fwd1 = transform.TransformDirection (Vector3.left);
-		fwd2 = transform.TransformDirection (Vector3.right);
-		fwd3 = transform.TransformDirection (Vector3.forward);
-		fwd4 = transform.TransformDirection (Vector3.back);
+		down = transform.TransformDirection (Vector3.down);
+		left = transform.TransformDirection (Vector3.left);
+		right = transform.TransformDirection (Vector3.right);
+		forward = transform.TransformDirection (Vector3.forward);
+		back = transform.TransformDirection (Vector3.back);
 
 		// The || stops at the first ray that hits, so hit holds the down ray when it hits, else
 		// the first of left, right, forward, back.
-		if (Physics.Raycast (transform.position, fwd, out hit, 55) || Physics.Raycast (transform.position, fwd1, out hit, 55) || Physics.Raycast (transform.position, fwd2, out hit, 55) || Physics.Raycast (transform.position, fwd3, out hit, 55) || Physics.Raycast (transform.position, fwd4, out hit, 55)){
+		if (Physics.Raycast (transform.position, down, out hit, 55) || Physics.Raycast (transform.position, left, out hit, 55) || Physics.Raycast (transform.position, right, out hit, 55) || Physics.Raycast (transform.position, forward, out hit, 55) || Physics.Raycast (transform.position, back, out hit, 55)){
             if (BlendAnimation>0){BlendAnimation -= 0.03f;}
 			// Hits nearer than 0.2 add nothing, which keeps 55 / distance from growing without
 			// bound.
@@ -69,7 +69,7 @@ public class tree : MonoBehaviour {
 				multiply = (2500 + TempProP) / 2500;
 				// With TempProP 3000 and multiply 2 this gives 60 coins; it is paid out only when
 				// the pass ends.
-				ProximiDin = (int)(TempProP * multiply / 100);
+				ProximiDin = TempProP * multiply / 100;
 			}
             // Raycasts reach only 55, so this branch runs on every hit.
             if (hit.distance > 60){
@@ -162,17 +162,17 @@ public class tree : MonoBehaviour {
 			AudioS.volume = 0.2f;		
 			dineroArbol.text = trees.ToString();
 			// Adds one bonus per 12 trees: 36 trees show 39.
-			dineroArbolF.text = (trees + (int)(trees / 12)).ToString();
+			dineroArbolF.text = (trees + trees / 12).ToString();
 			PuntajeF.text = Score.ToString();
 			/* MENSAJE FINAL*/
-			dineroF.text = (Dinero + trees + (int)(trees / 12)).ToString();
+			dineroF.text = (Dinero + trees + trees / 12).ToString();
 			dineroF1.text = Dinero.ToString();
 			/* MENSAJE DINERO */
 			if (PlayerPrefs.HasKey("DINERO") && PlayerPrefs.HasKey("PUNTAJE")){
 				int DineroTemp;
 				DineroTemp = PlayerPrefs.GetInt ("DINERO");
 				PlayerPrefs.DeleteKey ("DINERO");
-				PlayerPrefs.SetInt ("DINERO", Dinero + trees + (int)(trees / 12) + DineroTemp);
+				PlayerPrefs.SetInt ("DINERO", Dinero + trees + trees / 12 + DineroTemp);
 				Dinero = 0;
 				int Temporal;
 				Temporal = PlayerPrefs.GetInt ("PUNTAJE");
@@ -181,7 +181,7 @@ public class tree : MonoBehaviour {
 				Score = 0;
 			}
 			else {
-				PlayerPrefs.SetInt ("DINERO", Dinero + trees + (int)(trees / 12));
+				PlayerPrefs.SetInt ("DINERO", Dinero + trees + trees / 12);
 				PlayerPrefs.SetInt ("PUNTAJE", Score);
 				Dinero = 0;
 			}
