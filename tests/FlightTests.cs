@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-/// <summary>Jobs 6 to 12: the flight, its gestures, combos, crash, landing, return to the map and the run's scoring.</summary>
+/// <summary>The flight, its gestures, combos, crash, landing, return to the map and the run's scoring.</summary>
 public class FlightTests
 {
 	static Fisica Body => Get<Fisica>("Player");

@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-/// <summary>Jobs 1 to 5: the screen, the labels, the studio page, the main menu and the map of launch points.</summary>
+/// <summary>The screen, the labels, the studio page, the main menu and the map of launch points.</summary>
 public class MenuTests
 {
 	[Fact]

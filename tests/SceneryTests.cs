@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-/// <summary>Jobs 19 to 22: the cameras and followers, the exhaust flicker, the radar blink and the credits.</summary>
+/// <summary>The cameras and followers, the exhaust flicker, the radar blink and the credits.</summary>
 public class SceneryTests
 {
 	[Fact]

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using Xunit;
 using static Play;
 
-/// <summary>Jobs 13 to 18: the shops for suits, jetpack, smoke, balloons, night and the flashlight.</summary>
+/// <summary>The shops for suits, jetpack, smoke, balloons, night and the flashlight.</summary>
 public class ShopTests
 {
 	[Fact]
