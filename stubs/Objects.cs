@@ -80,8 +80,6 @@ namespace UnityEngine
 
 		public AudioSource audio => GetComponent<AudioSource>();
 
-		public ParticleSystem particleSystem => GetComponent<ParticleSystem>();
-
 		/// <summary>The old shortcut for the object's active state.</summary>
 		public bool active
 		{

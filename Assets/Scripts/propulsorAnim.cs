@@ -31,11 +31,11 @@ public class propulsorAnim : MonoBehaviour
 
 	public virtual IEnumerator gas()
 	{
-		part1.particleSystem.enableEmission = true;
-		part2.particleSystem.enableEmission = true;
+		part1.enableEmission = true;
+		part2.enableEmission = true;
 		yield return new WaitForSeconds(UnityEngine.Random.Range(0.4f, 3f));
-		part1.particleSystem.enableEmission = false;
-		part2.particleSystem.enableEmission = false;
+		part1.enableEmission = false;
+		part2.enableEmission = false;
 		// Integer Range excludes the max, so the pause is 1 or 2 whole seconds.
 		yield return new WaitForSeconds(UnityEngine.Random.Range(1, 3));
 		puede = true;
