@@ -115,9 +115,7 @@ public int dineroAdd;
 void Comprar()
 {
 
-int dinero=0;
-
-dinero=PlayerPrefs.GetInt("DINERO");
+int dinero=PlayerPrefs.GetInt("DINERO");
 if(dinero>=costo)
 {
 dinero=dinero-costo;
@@ -159,9 +157,8 @@ PlayerPrefs.SetInt("NOCHE",1);
 
 void AddMoney()
 {
-int dinero=0;
 // Starts from 0 when no DINERO is saved.
-dinero=PlayerPrefs.GetInt("DINERO");
+int dinero=PlayerPrefs.GetInt("DINERO");
 dinero+=dineroAdd;
 PlayerPrefs.SetInt("DINERO",dinero);
 }

@@ -169,15 +169,13 @@ public class tree : MonoBehaviour {
 			dineroF1.text = Dinero.ToString();
 			/* MENSAJE DINERO */
 			if (PlayerPrefs.HasKey("DINERO") && PlayerPrefs.HasKey("PUNTAJE")){
-				int DineroTemp;
-				DineroTemp = PlayerPrefs.GetInt ("DINERO");
+				int DineroTemp = PlayerPrefs.GetInt ("DINERO");
 				PlayerPrefs.DeleteKey ("DINERO");
 				PlayerPrefs.SetInt ("DINERO", Dinero + trees + trees / 12 + DineroTemp);
 				Dinero = 0;
-				int Temporal;
-				Temporal = PlayerPrefs.GetInt ("PUNTAJE");
+				int PuntajeTemp = PlayerPrefs.GetInt ("PUNTAJE");
 				PlayerPrefs.DeleteKey ("PUNTAJE");
-				PlayerPrefs.SetInt ("PUNTAJE", Score + Temporal);
+				PlayerPrefs.SetInt ("PUNTAJE", Score + PuntajeTemp);
 				Score = 0;
 			}
 			else {
@@ -193,13 +191,11 @@ public class tree : MonoBehaviour {
 			/* VERIFICACION DE MISIONES*/
 			if (PlayerPrefs.HasKey("vuelos") && verificaVU == false){
 				verificaHU = true;
-				int vuelos;
-				vuelos = PlayerPrefs.GetInt ("vuelos");
+				int vuelos = PlayerPrefs.GetInt ("vuelos");
 				PlayerPrefs.SetInt ("vuelos", vuelos +1);
 			}
 			if (PlayerPrefs.HasKey("HUMO")){
-				int HUMO;
-				HUMO = PlayerPrefs.GetInt ("HUMO");
+				int HUMO = PlayerPrefs.GetInt ("HUMO");
 				// Each finished run lowers HUMO by one; the message shows only on the run that
 				// takes it from 1 to 0, and any other value is set to 0.
 				if (HUMO == 3){
@@ -224,8 +220,7 @@ public class tree : MonoBehaviour {
 				}
 			}
 			if (PlayerPrefs.HasKey("PROP")){
-				int PROP;
-				PROP = PlayerPrefs.GetInt ("PROP");
+				int PROP = PlayerPrefs.GetInt ("PROP");
 				// PROP counts down from 7 the same way, with the message shown only on the step
 				// from 2 to 1.
 				if (PROP == 7 && verificaPR == false){
@@ -267,8 +262,7 @@ public class tree : MonoBehaviour {
 			// NOCHE counts down from 7 to 0, one step per run; at 0 or other values it is left as
 			// it is.
 			if (PlayerPrefs.HasKey("NOCHE") && verificaDN == false){
-				int DN;
-				DN = PlayerPrefs.GetInt ("NOCHE");
+				int DN = PlayerPrefs.GetInt ("NOCHE");
 				if (DN == 7 && verificaDN == false){
 					PlayerPrefs.SetInt ("NOCHE", 6);
 					verificaDN = true;
