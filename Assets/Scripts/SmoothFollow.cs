@@ -1,6 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
+// Place the script in the Camera-Control group in the component menu
 [AddComponentMenu("Camera-Control/Smooth Follow")]
 public class SmoothFollow : MonoBehaviour {
 
@@ -10,13 +11,12 @@ public class SmoothFollow : MonoBehaviour {
 	public float distance = 10.0f;
 	// the height we want the camera to be above the target
 	public float height = 5.0f;
-	// How much we 
+	// How quickly the camera's height follows the target's
 	public float heightDamping = 2.0f;
 	/// <summary>
 	/// Lerp factor per second: at 60 fps a damping of 3 closes 3/60, or 5%, of the gap each frame.
 	/// </summary>
 	public float rotationDamping = 3.0f;
-	// Place the script in the Camera-Control group in the component menu
 
 	// Late update is called once per frame
 	void LateUpdate ()
