@@ -581,15 +581,15 @@ public class Fisica : MonoBehaviour {
 		else if (Dir1.y > 0f){
 			signoY = true;
 		}
-		if (signoX && signoY != false){
+		if (signoX && signoY){
 		}
-		else if (signoX && signoY == false){
+		else if (signoX && !signoY){
 			Dir1.y = -Dir1.y;
 		}
-		else if (signoX == false && signoY != false){
+		else if (!signoX && signoY){
 			Dir1.x = -Dir1.x;
 		}
-		else if (signoX == false && signoY == false){
+		else if (!signoX && !signoY){
 			Dir1.y = -Dir1.y;
 			Dir1.x = -Dir1.x;
 		}
@@ -633,15 +633,15 @@ public class Fisica : MonoBehaviour {
 		else if (Dir1.y > 0f){
 			signoY = true;
 		}
-		if (signoX && signoY != false){
+		if (signoX && signoY){
 		}
-		else if (signoX && signoY == false){
+		else if (signoX && !signoY){
 			Dir1.y = -Dir1.y;
 		}
-		else if (signoX == false && signoY != false){
+		else if (!signoX && signoY){
 			Dir1.x = -Dir1.x;
 		}
-		else if (signoX == false && signoY == false){
+		else if (!signoX && !signoY){
 			Dir1.y = -Dir1.y;
 			Dir1.x = -Dir1.x;
 		}
